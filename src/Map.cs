@@ -81,6 +81,7 @@ namespace gpsinfo {
     public void Open() {
       for ( int i = 0; i < MaxConnectionCount; i++ ) {
         Thread t = new Thread(DownloadThread);
+        t.IsBackground = true;
         t.Start();
         threads.Add(t);
       }

@@ -162,15 +162,15 @@ namespace gpsinfo.Tests
             Assert.Equal(Color.Gray.ToArgb(), image.GetPixel(bars.Width * 9 / 16, bars.Height * 3 / 4).ToArgb());
         }
 
-        /// <summary>Counts the pixels of the map that show the grey placeholder of a pending tile.</summary>
-        static int PlaceholderPixels(Map map)
+        /// <summary>Counts the map's pixels of one colour, on an 8-pixel grid.</summary>
+        static int Pixels(Map map, Color color)
         {
             var image = new Bitmap(map.Width, map.Height);
             map.DrawToBitmap(image, new Rectangle(Point.Empty, map.Size));
             int count = 0;
             for (int x = 0; x < image.Width; x += 8)
                 for (int y = 0; y < image.Height; y += 8)
-                    if (image.GetPixel(x, y).ToArgb() == Color.LightGray.ToArgb())
+                    if (image.GetPixel(x, y).ToArgb() == color.ToArgb())
                         count++;
             return count;
         }
@@ -190,8 +190,9 @@ namespace gpsinfo.Tests
             Feed(Nmea.Gga, Nmea.Vtg);
             Assert.Equal(54.7, map.MarkerDirection);
             Assert.Equal(main.ds.gr.LngLat, map.Position);
-            Assert.True(PlaceholderPixels(map) > 0);
-            Nmea.PumpUntil(() => PlaceholderPixels(map) == 0 && map.GetRequestQueueLength() == 0);
+            // Pending tiles show as LightGray placeholders; the stand-in's tiles have this background.
+            Nmea.PumpUntil(() => Pixels(map, Color.LightGray) == 0 && map.GetRequestQueueLength() == 0);
+            Assert.True(Pixels(map, Color.FromArgb(242, 239, 233)) > 0);
             Assert.Contains(Directory.GetFiles(Map.FileCachePath), file => file.EndsWith(".png"));
             Feed(Nmea.Gga);
             Assert.Equal("ダウンロード待ち 0", Nmea.Find<StatusStrip>(form, "statusStrip1").Items[0].Text);
@@ -201,7 +202,7 @@ namespace gpsinfo.Tests
             Assert.False(Properties.Settings.Default.FormMap_Online);
             Feed(Nmea.Sentence("GPGGA,123519,3541.000,N,13946.000,E,1,08,0.9,40.0,M,36.0,M,,"));
             Assert.Equal(0, map.GetRequestQueueLength());
-            Assert.True(PlaceholderPixels(map) > 0);
+            Assert.True(Pixels(map, Color.LightGray) > 0);
             Properties.Settings.Default.FormMap_Online = true;
             Directory.Delete(Map.FileCachePath, true);
         }

@@ -15,10 +15,10 @@ namespace gpsinfo
         private void FormMap_Load(object sender, EventArgs e)
         {
             Map.FileCachePath = Path.Combine(Application.LocalUserAppDataPath, "MapCache");
-            // The bound settings are already in the controls; the handlers below only see changes.
-            Map.OffileMode = !checkBoxOnline.Checked;
-            Map.FileCache = checkBoxFileCache.Checked;
-            map1.Zoom = (int)numericUpDownScale.Value;
+            // The bound settings are already in the controls; the handlers otherwise see only changes.
+            checkBoxOnline_CheckedChanged(checkBoxOnline, EventArgs.Empty);
+            checkBoxFileCache_CheckedChanged(checkBoxFileCache, EventArgs.Empty);
+            numericUpDownScale_ValueChanged(numericUpDownScale, EventArgs.Empty);
             map1_Resize(map1, EventArgs.Empty);
             map1.Open();
         }

@@ -76,9 +76,10 @@ namespace gpsinfo.stubs
                 if (parts.Length >= 2 && Uri.TryCreate(parts[1], UriKind.Absolute, out uri))
                 {
                     // A tile URL carries its parameters in the path: /vt/lyrs=m@134&src=api&x=..&y=..&z=..
-                    NameValueCollection query = HttpUtility.ParseQueryString(uri.PathAndQuery.Substring(uri.AbsolutePath.StartsWith("/vt/") ? 4 : uri.AbsolutePath.Length).TrimStart('?'));
+                    bool tile = uri.AbsolutePath.StartsWith("/vt/");
+                    NameValueCollection query = HttpUtility.ParseQueryString(tile ? uri.PathAndQuery.Substring(4) : uri.Query.TrimStart('?'));
                     int x, y, z;
-                    if (uri.AbsolutePath.StartsWith("/vt/") && int.TryParse(query["x"], out x) && int.TryParse(query["y"], out y) && int.TryParse(query["z"], out z))
+                    if (tile && int.TryParse(query["x"], out x) && int.TryParse(query["y"], out y) && int.TryParse(query["z"], out z))
                     {
                         status = 200; type = "image/png";
                         body = Tile(z, x, y);
@@ -138,8 +139,9 @@ namespace gpsinfo.stubs
                 return response.ToString();
             }
 
-            Place nearest = places.OrderBy(p => DistanceKm(latitude, longitude, p.Latitude, p.Longitude)).First();
-            if (DistanceKm(latitude, longitude, nearest.Latitude, nearest.Longitude) > NearKm)
+            var nearest = places.Select(p => new { Place = p, Km = DistanceKm(latitude, longitude, p.Latitude, p.Longitude) })
+                                .OrderBy(candidate => candidate.Km).First();
+            if (nearest.Km > NearKm)
             {
                 response.Add(new XElement("status", "ZERO_RESULTS"));
                 return response.ToString();
@@ -149,14 +151,14 @@ namespace gpsinfo.stubs
                 new XElement("status", "OK"),
                 new XElement("result",
                     new XElement("type", "route"),
-                    new XElement("formatted_address", nearest.Road + ", " + nearest.Address),
+                    new XElement("formatted_address", nearest.Place.Road + ", " + nearest.Place.Address),
                     new XElement("address_component",
-                        new XElement("long_name", nearest.Road),
-                        new XElement("short_name", nearest.Road),
+                        new XElement("long_name", nearest.Place.Road),
+                        new XElement("short_name", nearest.Place.Road),
                         new XElement("type", "route"))),
                 new XElement("result",
                     new XElement("type", "political"),
-                    new XElement("formatted_address", nearest.Address)));
+                    new XElement("formatted_address", nearest.Place.Address)));
             return response.ToString();
         }
 

@@ -29,7 +29,7 @@ namespace gpsinfo
                 try
                 {
                     // 追記で開く
-                    writer = new StreamWriter(textBoxPath.Text, true);
+                    writer = new StreamWriter(textBoxPath.Text, true) { AutoFlush = true };
                     checkBoxRecord.Text = "停止";
                     textBoxPath.Enabled = buttonBrowse.Enabled = false;
                 }

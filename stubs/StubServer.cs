@@ -82,7 +82,7 @@ namespace gpsinfo.stubs
                     if (tile && int.TryParse(query["x"], out x) && int.TryParse(query["y"], out y) && int.TryParse(query["z"], out z))
                     {
                         status = 200; type = "image/png";
-                        body = Tile(z, x, y);
+                        lock (places) body = Tile(z, x, y); // libgdiplus draws text on one thread at a time
                     }
                     else if (uri.AbsolutePath == "/maps/api/geocode/xml")
                     {

@@ -89,6 +89,9 @@ namespace gpsinfo.Tests
             Nmea.Find<TextBox>(form, "textBoxPath").Text = path;
             Nmea.Find<CheckBox>(form, "checkBoxRecord").Checked = true;
             Feed(Nmea.Gga, "$GPGGA,bad*00", Nmea.Rmc);
+            // Each sentence reaches the file while 記録 is still on.
+            using (var reader = new StreamReader(new FileStream(path, FileMode.Open, FileAccess.Read, FileShare.ReadWrite)))
+                Assert.Equal(Nmea.Gga + Environment.NewLine + Nmea.Rmc + Environment.NewLine, reader.ReadToEnd());
             form.Close();
             Feed(Nmea.Vtg);
 

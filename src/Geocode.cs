@@ -1,5 +1,6 @@
 using System;
 using System.ComponentModel;
+using System.Globalization;
 using System.Net;
 using System.Text;
 using System.Xml;
@@ -57,7 +58,7 @@ namespace gpsinfo {
                 this.Status = GeocodeStatus.UNKNOWN;
                 WebClient wc = new WebClient();
                 wc.Headers[HttpRequestHeader.UserAgent] = "Mozilla/4.0";
-                string url = "http://maps.googleapis.com/maps/api/geocode/xml?latlng=" + this.LngLat.latitude + "," + this.LngLat.longitude + "&sensor=false&language=ja";
+                string url = "http://maps.googleapis.com/maps/api/geocode/xml?latlng=" + this.LngLat.latitude.ToString(CultureInfo.InvariantCulture) + "," + this.LngLat.longitude.ToString(CultureInfo.InvariantCulture) + "&sensor=false&language=ja";
                 string data = Encoding.UTF8.GetString(wc.DownloadData(url));
                 XmlDocument doc = new XmlDocument();
                 doc.LoadXml(data);

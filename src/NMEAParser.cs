@@ -172,13 +172,13 @@ namespace gpsinfo
                 {
                     // ddmm.mmmm has two degree digits, then minutes divided by 60: "4807.038"
                     // gives 48 + 7.038 / 60 = 48.1173.
-                    ds.gr.LngLat.latitude = double.Parse(tokens[2].Substring(0, 2)) + double.Parse(tokens[2].Substring(2)) / 60.0;
+                    ds.gr.LngLat.latitude = double.Parse(tokens[2].Substring(0, 2), CultureInfo.InvariantCulture) + double.Parse(tokens[2].Substring(2), CultureInfo.InvariantCulture) / 60.0;
                     if (tokens[3] == "S")
                     {
                         ds.gr.LngLat.latitude = -ds.gr.LngLat.latitude;
                     }
                     // Longitude has three degree digits: "01131.000" gives 11 + 31 / 60 = 11.5167.
-                    ds.gr.LngLat.longitude = double.Parse(tokens[4].Substring(0, 3)) + double.Parse(tokens[4].Substring(3)) / 60.0;
+                    ds.gr.LngLat.longitude = double.Parse(tokens[4].Substring(0, 3), CultureInfo.InvariantCulture) + double.Parse(tokens[4].Substring(3), CultureInfo.InvariantCulture) / 60.0;
                     if (tokens[5] == "W")
                     {
                         ds.gr.LngLat.longitude = -ds.gr.LngLat.longitude;
@@ -232,12 +232,12 @@ namespace gpsinfo
                 }
                 if (GGA.HDOP >= currentRating.HDOP)
                 {
-                    ds.gr.HDOP = double.Parse(tokens[8]);
+                    ds.gr.HDOP = double.Parse(tokens[8], CultureInfo.InvariantCulture);
                     currentRating.HDOP = GGA.HDOP;
                 }
                 // Height and geoid height are written on every GGA without a rating check.
-                ds.gr.Height = double.Parse(tokens[9]);
-                ds.gr.GeoidHeight = double.Parse(tokens[11]);
+                ds.gr.Height = double.Parse(tokens[9], CultureInfo.InvariantCulture);
+                ds.gr.GeoidHeight = double.Parse(tokens[11], CultureInfo.InvariantCulture);
             }
             catch (System.FormatException) { }
             catch (System.ArgumentOutOfRangeException) { }
@@ -252,12 +252,12 @@ namespace gpsinfo
             {
                 if (GLL.LngLat >= currentRating.LngLat)
                 {
-                    ds.gr.LngLat.latitude = double.Parse(tokens[1].Substring(0, 2)) + double.Parse(tokens[1].Substring(2)) / 60.0;
+                    ds.gr.LngLat.latitude = double.Parse(tokens[1].Substring(0, 2), CultureInfo.InvariantCulture) + double.Parse(tokens[1].Substring(2), CultureInfo.InvariantCulture) / 60.0;
                     if (tokens[2] == "S")
                     {
                         ds.gr.LngLat.latitude = -ds.gr.LngLat.latitude;
                     }
-                    ds.gr.LngLat.longitude = double.Parse(tokens[3].Substring(0, 3)) + double.Parse(tokens[3].Substring(3)) / 60.0;
+                    ds.gr.LngLat.longitude = double.Parse(tokens[3].Substring(0, 3), CultureInfo.InvariantCulture) + double.Parse(tokens[3].Substring(3), CultureInfo.InvariantCulture) / 60.0;
                     if (tokens[4] == "W")
                     {
                         ds.gr.LngLat.longitude = -ds.gr.LngLat.longitude;
@@ -359,13 +359,13 @@ namespace gpsinfo
                     currentRating.GPSStatus = GSA.GPSStatus;
                 }
 
-                ds.gr.PDOP = double.Parse(tokens[15]);
+                ds.gr.PDOP = double.Parse(tokens[15], CultureInfo.InvariantCulture);
                 if (GSA.HDOP >= currentRating.HDOP)
                 {
-                    ds.gr.HDOP = double.Parse(tokens[16]);
+                    ds.gr.HDOP = double.Parse(tokens[16], CultureInfo.InvariantCulture);
                     currentRating.HDOP = GSA.HDOP;
                 }
-                ds.gr.VDOP = double.Parse(tokens[17]);
+                ds.gr.VDOP = double.Parse(tokens[17], CultureInfo.InvariantCulture);
             }
             catch (System.FormatException) { }
             catch (System.ArgumentOutOfRangeException) { }
@@ -467,12 +467,12 @@ namespace gpsinfo
             {
                 if (RMC.LngLat >= currentRating.LngLat)
                 {
-                    ds.gr.LngLat.latitude = double.Parse(tokens[3].Substring(0, 2)) + double.Parse(tokens[3].Substring(2)) / 60.0;
+                    ds.gr.LngLat.latitude = double.Parse(tokens[3].Substring(0, 2), CultureInfo.InvariantCulture) + double.Parse(tokens[3].Substring(2), CultureInfo.InvariantCulture) / 60.0;
                     if (tokens[4] == "S")
                     {
                         ds.gr.LngLat.latitude = -ds.gr.LngLat.latitude;
                     }
-                    ds.gr.LngLat.longitude = double.Parse(tokens[5].Substring(0, 3)) + double.Parse(tokens[5].Substring(3)) / 60.0;
+                    ds.gr.LngLat.longitude = double.Parse(tokens[5].Substring(0, 3), CultureInfo.InvariantCulture) + double.Parse(tokens[5].Substring(3), CultureInfo.InvariantCulture) / 60.0;
                     if (tokens[6] == "W")
                     {
                         ds.gr.LngLat.longitude = -ds.gr.LngLat.longitude;
@@ -485,13 +485,13 @@ namespace gpsinfo
                 {
                     // Field 7 is in knots. Multiplying by 1.852 gives km/h, so 10 knots becomes
                     // 18.52.
-                    ds.gr.Speed = double.Parse(tokens[7]) * 1.852;
+                    ds.gr.Speed = double.Parse(tokens[7], CultureInfo.InvariantCulture) * 1.852;
                     currentRating.Speed = RMC.Speed;
                 }
 
                 if (RMC.Direction >= currentRating.Direction)
                 {
-                    ds.gr.Direction = double.Parse(tokens[8]);
+                    ds.gr.Direction = double.Parse(tokens[8], CultureInfo.InvariantCulture);
                     currentRating.Direction = RMC.Direction;
                 }
 
@@ -547,12 +547,12 @@ namespace gpsinfo
             {
                 if (VTG.Direction >= currentRating.Direction)
                 {
-                    ds.gr.Direction = double.Parse(tokens[1]);
+                    ds.gr.Direction = double.Parse(tokens[1], CultureInfo.InvariantCulture);
                     currentRating.Direction = VTG.Direction;
                 }
                 if (VTG.Speed >= currentRating.Speed)
                 {
-                    ds.gr.Speed = double.Parse(tokens[7]);
+                    ds.gr.Speed = double.Parse(tokens[7], CultureInfo.InvariantCulture);
                     currentRating.Speed = VTG.Speed;
                 }
                 if (VTG.GPSMode >= currentRating.GPSMode)

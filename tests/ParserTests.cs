@@ -1,4 +1,6 @@
 using System;
+using System.Globalization;
+using System.Threading;
 using Xunit;
 
 namespace gpsinfo.Tests
@@ -57,6 +59,20 @@ namespace gpsinfo.Tests
             Assert.Equal(GPSMode.Invalid, ds.gr.GPSMode);
             Assert.Equal(GPSStatus.Deactive, ds.gr.GPSStatus);
             Assert.Equal(0, ds.gr.GPSCount);
+
+            // Under a culture whose decimal separator is a comma the dots still read as decimals.
+            CultureInfo culture = Thread.CurrentThread.CurrentCulture;
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                parser.Parse(Nmea.Sentence("GPGGA,123521,4807.038,N,01131.000,E,1,08,0.9,545.4,M,46.9,M,,"));
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.Equal(48 + 7.038 / 60, ds.gr.LngLat.latitude, 9);
+            Assert.Equal(545.4, ds.gr.Height);
         }
 
         [Fact]

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
@@ -216,8 +217,17 @@ namespace gpsinfo.Tests
             var form = Nmea.Open<FormGeoCode>(main, "checkBoxGeoCode");
             var route = Nmea.Find<Label>(form, "labelRoute");
             var status = Nmea.Find<Label>(form, "labelStatus");
-            Feed(Nmea.Gga);
-            Nmea.PumpUntil(() => route.Text != "");
+            // The request runs on a worker thread under a culture whose decimal separator is a comma.
+            CultureInfo.DefaultThreadCurrentCulture = new CultureInfo("de-DE");
+            try
+            {
+                Feed(Nmea.Gga);
+                Nmea.PumpUntil(() => route.Text != "");
+            }
+            finally
+            {
+                CultureInfo.DefaultThreadCurrentCulture = null;
+            }
             Assert.Equal("Landsberger Straße", route.Text);
             Assert.Equal("München, Deutschland", Nmea.Find<Label>(form, "labelCity").Text);
             Assert.Equal("", status.Text);

@@ -29,7 +29,9 @@ namespace gpsinfo
 
         void Compass_Resize(object sender, EventArgs e)
         {
-            compassBackBuffer = new Bitmap(ClientSize.Width, ClientSize.Height);
+            compassBackBuffer.Dispose();
+            // A zero size, as when the window is minimised, is kept to 1 px, since Bitmap refuses 0.
+            compassBackBuffer = new Bitmap(Math.Max(ClientSize.Width, 1), Math.Max(ClientSize.Height, 1));
             Refresh();
         }
 
@@ -38,8 +40,7 @@ namespace gpsinfo
             // The circle is inset by 20 pixels because each label's top-left corner sits at an
             // axis end. A 200x200 control gives a 180x180 circle.
             Size s = new Size(ClientSize.Width - 20, ClientSize.Height - 20);
-            Font f = new Font("MS UI Gothic", 14, FontStyle.Bold);
-
+            using (Font f = new Font("MS UI Gothic", 14, FontStyle.Bold))
             using (Graphics g = Graphics.FromImage(compassBackBuffer))
             {
                 g.Clear(Color.White);

@@ -14,6 +14,7 @@ namespace gpsinfo {
 
         #region 描画用
         Bitmap backBuffer;
+        static Font font = new Font("MS UI Gothic", 12, FontStyle.Bold);
         #endregion
         #region コンストラクタ
         public Satelite() {
@@ -42,7 +43,7 @@ namespace gpsinfo {
                     var rc = Tools.MakeInternalRectangle(new Point((int)((Math.Sin(Tools.DegToRad(gp.Direction)) * Math.Cos(Tools.DegToRad(gp.Elevation)) + 1) * min / 2), (int)((1 - Math.Cos(Tools.DegToRad(gp.Direction)) * Math.Cos(Tools.DegToRad(gp.Elevation))) * min / 2)), (int)(10 * g.DpiX / 96));
                     // GPSEnables must be set whenever GPSPos is.
                     g.FillEllipse(this.GPSEnables.Contains(gp.PRN)?Brushes.DarkOrange:Brushes.Gray,rc);
-                    g.DrawString(gp.PRN.ToString(), new Font("MS UI Gothic", 12, FontStyle.Bold), this.GPSEnables.Contains(gp.PRN)?Brushes.Yellow:Brushes.White, rc.Left, rc.Top);
+                    g.DrawString(gp.PRN.ToString(), font, this.GPSEnables.Contains(gp.PRN)?Brushes.Yellow:Brushes.White, rc.Left, rc.Top);
                 }
             }
             g.Dispose();
@@ -51,7 +52,8 @@ namespace gpsinfo {
         }
         private void Satelite_Resize(object sender, EventArgs e) {
             backBuffer.Dispose();
-            backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
+            // A zero size, as when the window is minimised, is kept to 1 px, since Bitmap refuses 0.
+            backBuffer = new Bitmap(Math.Max(this.ClientSize.Width, 1), Math.Max(this.ClientSize.Height, 1));
             this.Refresh();
         }
     }

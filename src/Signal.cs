@@ -10,6 +10,7 @@ namespace gpsinfo {
 
         #region 描画用
         Bitmap backBuffer;
+        static Font font = new Font("MS UI Gothic", 12, FontStyle.Bold);
         #endregion
         #region コンストラクタ
         public Signal() {
@@ -40,17 +41,17 @@ namespace gpsinfo {
                 }
                 if (num > 0) {
                     // Pixels per SNR unit: height 230, cap 30 and max 40 give 5, so SNR 20 draws
-                    // 100 px.
-                    var h = (float)(this.ClientSize.Height-cap) / max;
+                    // 100 px. A max of 0 (no SNR yet) counts as 1, so the scale stays finite.
+                    var h = (float)(this.ClientSize.Height-cap) / Math.Max(max, 1);
                     var w = (float)this.ClientSize.Width / (float)num;
                     var n = 0;
                     foreach (var pos in this.GPSPos) {
                         var gp = pos.Value;
 						// Width w-1 leaves a 1 px gap between neighbouring bars.
 						g.FillRectangle(this.GPSEnables.Contains(gp.PRN)?Brushes.Orange:Brushes.Gray, n * w, this.ClientSize.Height - cap - gp.SNR * h, w - 1, gp.SNR * h);
-                        g.DrawString(gp.PRN.ToString(), new System.Drawing.Font("MS UI Gothic", 12, System.Drawing.FontStyle.Bold), this.GPSEnables.Contains(gp.PRN) ? Brushes.Yellow : Brushes.Gray, n * w,this.ClientSize.Height - cap);
+                        g.DrawString(gp.PRN.ToString(), font, this.GPSEnables.Contains(gp.PRN) ? Brushes.Yellow : Brushes.Gray, n * w,this.ClientSize.Height - cap);
                         // SNR sits in the lower half of the label strip, below the PRN.
-                        g.DrawString(gp.SNR.ToString(), new System.Drawing.Font("MS UI Gothic", 12, System.Drawing.FontStyle.Bold), this.GPSEnables.Contains(gp.PRN) ? Brushes.Red : Brushes.Gray, n * w, this.ClientSize.Height - cap / 2);
+                        g.DrawString(gp.SNR.ToString(), font, this.GPSEnables.Contains(gp.PRN) ? Brushes.Red : Brushes.Gray, n * w, this.ClientSize.Height - cap / 2);
                         n++;
 					}
                 }
@@ -60,7 +61,8 @@ namespace gpsinfo {
         }
         private void Signal_Resize(object sender,EventArgs e) {
             backBuffer.Dispose();
-            backBuffer = new Bitmap(this.ClientSize.Width, this.ClientSize.Height);
+            // A zero size, as when the window is minimised, is kept to 1 px, since Bitmap refuses 0.
+            backBuffer = new Bitmap(Math.Max(this.ClientSize.Width, 1), Math.Max(this.ClientSize.Height, 1));
             this.Refresh();
         }
     }

@@ -126,6 +126,9 @@ namespace gpsinfo.Tests
             Assert.Equal(84.4, Nmea.Find<Compass>(form, "compass1").Degree);
             Feed(Nmea.Vtg);
             Assert.Equal(54.7, Nmea.Find<Compass>(form, "compass1").Degree);
+            // A window shrunk to nothing, as when minimised, leaves the rose no room.
+            form.ClientSize = Size.Empty;
+            Assert.Equal(0, Nmea.Find<Compass>(form, "compass1").ClientSize.Height);
 
             // Closing the window itself clears its button.
             form.Close();
@@ -164,6 +167,9 @@ namespace gpsinfo.Tests
             bars.DrawToBitmap(image, new Rectangle(Point.Empty, bars.Size));
             Assert.Equal(Color.Orange.ToArgb(), image.GetPixel(bars.Width / 16, bars.Height / 2).ToArgb());
             Assert.Equal(Color.Gray.ToArgb(), image.GetPixel(bars.Width * 9 / 16, bars.Height * 3 / 4).ToArgb());
+
+            // Neither throws when it is left no room.
+            sky.Size = bars.Size = Size.Empty;
         }
 
         /// <summary>Counts the map's pixels of one colour, on an 8-pixel grid.</summary>

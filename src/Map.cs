@@ -104,7 +104,11 @@ namespace gpsinfo {
         Random rnd = new Random();
         while ( true ) {
           connectSem.WaitOne();
-          MapIndex idx = requests.Dequeue();
+          MapIndex idx;
+          // The queue is shared with the UI thread and the other download threads.
+          lock ( requests ) {
+            idx = requests.Dequeue();
+          }
           try {
             WebClient wc = new WebClient();
             wc.Headers[HttpRequestHeader.UserAgent] = "Mozilla/4.0";
@@ -112,31 +116,40 @@ namespace gpsinfo {
             byte[] dat = wc.DownloadData(url);
 
             if ( Map.FileCache ) {
-              FileStream fs;
+              // A cache file that can't be written still leaves the downloaded tile to be shown.
               try {
-                // The file name must match the one read in DownloadMap.
-                fs = new FileStream(Map.FileCachePath + "\\gmap_" + idx.zoom + "_" + idx.x + "_" + idx.y + ".png", FileMode.OpenOrCreate);
-              } catch ( DirectoryNotFoundException ) {
-                // ディレクトリ作成
-                Directory.CreateDirectory(Map.FileCachePath);
-                fs = new FileStream(Map.FileCachePath + "\\gmap_" + idx.zoom + "_" + idx.x + "_" + idx.y + ".png", FileMode.OpenOrCreate);
-              }
-              // ファイル書き込み
-              fs.Write(dat, 0, dat.Length);
-              fs.Close();
+                FileStream fs;
+                try {
+                  // The file name must match the one read in DownloadMap.
+                  fs = new FileStream(Map.FileCachePath + "\\gmap_" + idx.zoom + "_" + idx.x + "_" + idx.y + ".png", FileMode.OpenOrCreate);
+                } catch ( DirectoryNotFoundException ) {
+                  // ディレクトリ作成
+                  Directory.CreateDirectory(Map.FileCachePath);
+                  fs = new FileStream(Map.FileCachePath + "\\gmap_" + idx.zoom + "_" + idx.x + "_" + idx.y + ".png", FileMode.OpenOrCreate);
+                }
+                // ファイル書き込み
+                using ( fs ) {
+                  fs.Write(dat, 0, dat.Length);
+                }
+              } catch ( IOException ) {
+              } catch ( UnauthorizedAccessException ) { }
             }
 
             ImageConverter cv = new ImageConverter();
             Image img = (Image) cv.ConvertFrom(dat);
-            // Replaces the placeholder with the real tile.
-            data[idx] = img;
+            // Replaces the placeholder with the real tile. The list is shared with the UI thread.
+            lock ( data ) {
+              data[idx] = img;
+            }
             // Refresh must run on the control's thread, so it is queued there.
             this.BeginInvoke(new RefreshDelegate(Refresh));
-          } catch ( WebException ) {
-            // Removing the placeholder makes the next paint call DownloadMap again and queue the
-            // tile once more. The random wait of up to one second spreads out retries across
-            // threads.
-            data.Remove(idx);
+          } catch ( Exception ex ) when ( ex is WebException || ex is ArgumentException ) {
+            // A failed download, or data that is no image, leaves no tile. Removing the placeholder
+            // makes the next paint call DownloadMap again and queue the tile once more. The random
+            // wait of up to one second spreads out retries across threads.
+            lock ( data ) {
+              data.Remove(idx);
+            }
             // 一回ウェイトを挟む
             Thread.Sleep(rnd.Next(1000));
           }
@@ -157,10 +170,17 @@ namespace gpsinfo {
       if ( Map.FileCache ) {
         try {
           FileStream fs = new FileStream(Map.FileCachePath + "\\gmap_" + idx.zoom + "_" + idx.x + "_" + idx.y + ".png", FileMode.Open);
-          this.data[idx] = new Bitmap(fs);
-          fs.Close();
+          // A Bitmap needs its stream for as long as it is drawn, so the tile is a copy and the
+          // file can be closed.
+          using ( fs )
+          using ( Bitmap cached = new Bitmap(fs) ) {
+            this.data[idx] = new Bitmap(cached);
+          }
           return true;
-        } catch ( IOException ) { }
+        } catch ( IOException ) {
+        } catch ( ArgumentException ) {
+          // A cache file that is no whole image is downloaded again.
+        }
       }
 
       // もしなければ画像ダウンロード
@@ -179,14 +199,18 @@ namespace gpsinfo {
       this.data.Add(idx, bm);
 
       if ( !Map.OffileMode ) {
-        requests.Enqueue(idx);
+        lock ( requests ) {
+          requests.Enqueue(idx);
+        }
         connectSem.Release();
       }
       return false;
     }
 
     public void ClearAllCache() {
-      this.data.Clear();
+      lock ( this.data ) {
+        this.data.Clear();
+      }
     }
 
     protected override void Dispose(bool disposing) {
@@ -275,8 +299,11 @@ namespace gpsinfo {
       for ( idx.x = tidx.x; pos_y < this.ClientSize.Width; pos_y += 256, idx.x++ ) {
         int pos_x = tpos.Y;
         for ( idx.y = tidx.y; pos_x < this.ClientSize.Height; pos_x += 256, idx.y++ ) {
-          if ( this.DownloadMap(idx) ) {
-            e.Graphics.DrawImage(this.data[idx], new Point(pos_y, pos_x));
+          // Held from the look-up to the draw, so a download thread can't remove the tile between.
+          lock ( this.data ) {
+            if ( this.DownloadMap(idx) ) {
+              e.Graphics.DrawImage(this.data[idx], new Point(pos_y, pos_x));
+            }
           }
         }
       }

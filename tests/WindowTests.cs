@@ -215,6 +215,14 @@ namespace gpsinfo.Tests
             Assert.True(Pixels(map, Color.LightGray) > 0);
             Properties.Settings.Default.FormMap_Online = true;
             Directory.Delete(Map.FileCachePath, true);
+
+            // A cache that can't be written, here a file where its folder would be, still leaves
+            // the downloaded tiles to be shown.
+            Nmea.Find<CheckBox>(form, "checkBoxOnline").Checked = true;
+            Map.FileCachePath = Path.GetTempFileName();
+            Feed(Nmea.Sentence("GPGGA,123519,3442.149,N,13529.757,E,1,08,0.9,40.0,M,36.0,M,,"));
+            Nmea.PumpUntil(() => Pixels(map, Color.LightGray) == 0 && map.GetRequestQueueLength() == 0);
+            File.Delete(Map.FileCachePath);
         }
 
         [Fact]

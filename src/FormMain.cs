@@ -87,16 +87,18 @@ public partial class FormMain : System.Windows.Forms.Form
 	/// </summary>
 	public void InputNMEACommand(string nmea){
 		nmeaParser.Parse(nmea);
-		if(nmeaExecute != null){
+		// Read once, so a window that closes meanwhile on the UI thread can't leave null to invoke.
+		NotifyDelegate notify = nmeaExecute;
+		if(notify != null){
 			// If this form or a window is disposed during shutdown, ObjectDisposedException is
 			// thrown and the sentence is dropped without notice.
 			try {
 				if(this.InvokeRequired){
 					// This marshals to the UI thread, and Invoke blocks the caller until every
 					// window has updated.
-					this.Invoke(nmeaExecute, new Object[]{ds});
+					this.Invoke(notify, new Object[]{ds});
 				}else{
-					nmeaExecute(ds);
+					notify(ds);
 				}
 			}
 			catch (ObjectDisposedException) {

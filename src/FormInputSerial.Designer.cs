@@ -93,7 +93,7 @@ namespace gpsinfo
             // serialPortMain
             // 
             this.serialPortMain.ReadTimeout = 500;
-            this.serialPortMain.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPort1_DataReceived);
+            this.serialPortMain.DataReceived += new System.IO.Ports.SerialDataReceivedEventHandler(this.serialPortMain_DataReceived);
             // 
             // checkBoxConnect
             // 

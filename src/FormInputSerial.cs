@@ -197,7 +197,7 @@ namespace gpsinfo
         /// Runs on a worker thread for each batch of received bytes and hands one line to the main
         /// window. ReadLine waits up to the 500 ms ReadTimeout, so a partial line is dropped here.
         /// </summary>
-        private void serialPort1_DataReceived(object sender, SerialDataReceivedEventArgs e)
+        private void serialPortMain_DataReceived(object sender, SerialDataReceivedEventArgs e)
         {
             try
             {

@@ -31,7 +31,7 @@ namespace gpsinfo
 
         private void checkBoxOnline_CheckedChanged(object sender, EventArgs e)
         {
-            Map.OffileMode = !checkBoxOnline.Checked;
+            Map.OfflineMode = !checkBoxOnline.Checked;
             // Offline placeholders stay until the cache is cleared.
             map1.ClearAllCache();
             map1.Refresh();

@@ -45,7 +45,7 @@ namespace gpsinfo {
     private SortedList<MapIndex, Image> data = new SortedList<MapIndex, Image>();
     private static Font font = new Font("MS UI Gothic", 14, FontStyle.Bold);
 
-    public static bool OffileMode { get; set; }
+    public static bool OfflineMode { get; set; }
 
     Queue<MapIndex> requests = new Queue<MapIndex>();
     List<Thread> threads = new List<Thread>();
@@ -190,7 +190,7 @@ namespace gpsinfo {
       g.Clear(Color.LightGray);
       // In offline mode the placeholder is kept and nothing is queued, so it stays until
       // ClearAllCache.
-      if ( Map.OffileMode ) {
+      if ( Map.OfflineMode ) {
         g.DrawString("オフラインモード", Map.font, Brushes.Black, new PointF(0, 0));
       } else {
         g.DrawString("ダウンロード中...", Map.font, Brushes.Black, new PointF(0, 0));
@@ -198,7 +198,7 @@ namespace gpsinfo {
       g.Dispose();
       this.data.Add(idx, bm);
 
-      if ( !Map.OffileMode ) {
+      if ( !Map.OfflineMode ) {
         lock ( requests ) {
           requests.Enqueue(idx);
         }
@@ -293,16 +293,16 @@ namespace gpsinfo {
         tidx.y--;
       }
 
-      int pos_y = tpos.X;
+      int pos_x = tpos.X;
       // The outer loop walks columns until the right edge and the inner loop walks rows until the
       // bottom edge.
-      for ( idx.x = tidx.x; pos_y < this.ClientSize.Width; pos_y += 256, idx.x++ ) {
-        int pos_x = tpos.Y;
-        for ( idx.y = tidx.y; pos_x < this.ClientSize.Height; pos_x += 256, idx.y++ ) {
+      for ( idx.x = tidx.x; pos_x < this.ClientSize.Width; pos_x += 256, idx.x++ ) {
+        int pos_y = tpos.Y;
+        for ( idx.y = tidx.y; pos_y < this.ClientSize.Height; pos_y += 256, idx.y++ ) {
           // Held from the look-up to the draw, so a download thread can't remove the tile between.
           lock ( this.data ) {
             if ( this.DownloadMap(idx) ) {
-              e.Graphics.DrawImage(this.data[idx], new Point(pos_y, pos_x));
+              e.Graphics.DrawImage(this.data[idx], new Point(pos_x, pos_y));
             }
           }
         }

@@ -430,7 +430,7 @@ namespace gpsinfo
         /// </summary>
         private void ParseRMC(List<string> tokens)
         {
-            int microsec = 0;
+            int millisec = 0;
             try
             {
                 // The fraction after "hhmmss." becomes the millisecond argument: ".5" gives 500,
@@ -439,13 +439,13 @@ namespace gpsinfo
                 switch (fraction.Length)
                 {
                     case 1:
-                        microsec = int.Parse(fraction) * 100;
+                        millisec = int.Parse(fraction) * 100;
                         break;
                     case 2:
-                        microsec = int.Parse(fraction) * 10;
+                        millisec = int.Parse(fraction) * 10;
                         break;
                     case 3:
-                        microsec = int.Parse(fraction);
+                        millisec = int.Parse(fraction);
                         break;
                 }
             }
@@ -457,7 +457,7 @@ namespace gpsinfo
                 // Date is ddmmyy and the year is always read as 20yy. Time is hhmmss from field 1.
                 ds.gr.UTC = new DateTime(int.Parse("20" + tokens[9].Substring(4)), int.Parse(tokens[9].Substring(2, 2)), int.Parse(tokens[9].Substring(0, 2)),
                                           int.Parse(tokens[1].Substring(0, 2)), int.Parse(tokens[1].Substring(2, 2)), int.Parse(tokens[1].Substring(4, 2)),
-                                          microsec, DateTimeKind.Utc
+                                          millisec, DateTimeKind.Utc
                                 );
             }
             catch (System.ArgumentOutOfRangeException) { }

@@ -33,7 +33,7 @@ namespace gpsinfo {
             g.Clear(Color.Black);
             // Rings at elevations 0 to 75 in 15° steps with radius cos(elevation)·min/2; with min
             // 200, 60° gives 50.
-            for (int e2 = 0; e2 < 90; e2 += 15) g.DrawEllipse(Pens.Red, Tools.MakeInternalRectangle(new Point(min / 2, min / 2), (int)(Math.Cos(Tools.DegToRad(e2)) * min / 2)));
+            for (int elevation = 0; elevation < 90; elevation += 15) g.DrawEllipse(Pens.Red, Tools.MakeInternalRectangle(new Point(min / 2, min / 2), (int)(Math.Cos(Tools.DegToRad(elevation)) * min / 2)));
             for (int d = 0; d < 180; d += 45) g.DrawLine(Pens.Red, new Point((int)((Math.Sin(Tools.DegToRad(d)) + 1) * min / 2), (int)((1 - Math.Cos(Tools.DegToRad(d))) * min / 2)), new Point((int)((1 - Math.Sin(Tools.DegToRad(d))) * min / 2), (int)((Math.Cos(Tools.DegToRad(d)) + 1) * min / 2)));
             if (this.GPSPos != null) {
                 foreach (var pos in this.GPSPos) {

@@ -274,9 +274,8 @@ namespace gpsinfo {
     private void MAP_Paint(Object sender, PaintEventArgs e) {
       MapIndex idx = this.LatitudeLongitudeToMapIndex(this.Position, this.Zoom);
 
-      double drawx = -(this.Position.longitude - this.MapIndexToLongitude(idx)) / this.GetMapIndexLongitudePerPixel(idx);
       Point pos = new Point(
-        (int) (drawx + this.PositionAnchor.X),
+        (int) (-(this.Position.longitude - this.MapIndexToLongitude(idx)) / this.GetMapIndexLongitudePerPixel(idx) + this.PositionAnchor.X),
         (int) ((this.Position.latitude - this.MapIndexToLatitude(idx)) / this.GetMapIndexLatitudePerPixel(idx) + this.PositionAnchor.Y));
 
       MapIndex tidx = new MapIndex(idx.x, idx.y, idx.zoom);

@@ -43,7 +43,7 @@ namespace gpsinfo {
                     // Pixels per SNR unit: height 230, cap 30 and max 40 give 5, so SNR 20 draws
                     // 100 px. A max of 0 (no SNR yet) counts as 1, so the scale stays finite.
                     var h = (float)(this.ClientSize.Height-cap) / Math.Max(max, 1);
-                    var w = (float)this.ClientSize.Width / (float)num;
+                    var w = (float)this.ClientSize.Width / num;
                     var n = 0;
                     foreach (var pos in this.GPSPos) {
                         var gp = pos.Value;
